@@ -48,9 +48,8 @@ public class RewardDefinition
     public static readonly RewardItem questComboRewardDay21 = new RewardItem(exp: 0, money: 0, cash: 0, points: 0, type: GiftBoxType.Super, count: 1);
 
     /// <summary>
-    /// Rebuilds the 21-entry list in day order, so index 0 is day 1. The day fields are RewardItem
-    /// objects shared by reference, and the scaling below writes into them. A second Init therefore
-    /// scales values that were already scaled.
+    /// Rebuilds the 21-entry list in day order, so index 0 is day 1. The list holds copies of the
+    /// day fields, so the scaling below leaves the fields' percentages for the next Init.
     /// </summary>
     public static void Init(int playerLevel)
     {
@@ -76,6 +75,7 @@ public class RewardDefinition
         comboQuestRewards.Add(questComboRewardDay19);
         comboQuestRewards.Add(questComboRewardDay20);
         comboQuestRewards.Add(questComboRewardDay21);
+        comboQuestRewards = comboQuestRewards.ConvertAll(reward => reward.Copy());
 
         // Must run after the list is filled. Until then the exp and money fields hold percentages,
         // not amounts.

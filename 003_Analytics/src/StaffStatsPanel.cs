@@ -1,6 +1,5 @@
 using UnityEngine;
 using TMPro;
-using DG.Tweening;
 
 /// <summary>
 /// Shows a staff member's total skill, stamina and charisma as bars, plus the part of each that

@@ -1,0 +1,7 @@
+/// <summary>
+/// The currencies that the player pays in.
+/// </summary>
+public enum Currency
+{
+    Regular
+}

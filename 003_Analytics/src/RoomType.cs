@@ -1,0 +1,8 @@
+/// <summary>
+/// The kinds of treatment room.
+/// </summary>
+public enum RoomType
+{
+    GP,
+    Lab
+}
