@@ -3,7 +3,6 @@
 // LateUpdate, OnDisable, OnDestroy), runs frames, copies and destroys objects, loads serialized
 // fields and delivers clicks.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;

@@ -126,10 +126,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         private bool isActive = true;
 
-        public GameObject() : this("New Game Object")
-        {
-        }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -218,11 +214,6 @@ namespace UnityEngine
             if ((object)newParent != null)
                 newParent.children.Add(this);
             Engine.Notify(before);
-        }
-
-        public void SetParent(Transform newParent)
-        {
-            SetParent(newParent, true);
         }
     }
 }
