@@ -132,16 +132,18 @@ public static class Program
     {
         Console.WriteLine("== Level-locked UI");
         Scenes.Make("Level Locked UI").AddComponent<LevelLockedUIManager>();
-        LevelLockedUIElement[] elements = { Scenes.LevelLockedElement(2), Scenes.LevelLockedElement(5), Scenes.LevelLockedElement(9) };
+        int[] levels = { 2, 5 };
+        LevelLockedUIElement[] elements = levels.Select(Scenes.LevelLockedElement).ToArray();
+        GameObject[] locks = elements.Select(e => e.LockObject).ToArray();
         Action<int> show = level =>
         {
             PlayerProfile.CurrentPlayer.Level = level;
             Engine.RunFrame();
-            Console.WriteLine("level {0}: {1}", level, string.Join(", ", elements.Where(e => e != null)
-                .Select(e => "level " + e.RequiredLevel + (e.LockObject.activeSelf ? " locked" : " open"))));
+            Console.WriteLine("level {0}: {1}", level, string.Join(", ", elements.Select((e, i) => "level " + levels[i]
+                + (locks[i].activeSelf ? " locked" : " open") + (e == null ? " (element destroyed)" : ""))));
         };
         show(3);
-        UnityEngine.Object.Destroy(elements[2].gameObject);
+        UnityEngine.Object.Destroy(elements[0]);
         show(5);
         Engine.Reset();
     }
