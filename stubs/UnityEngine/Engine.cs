@@ -110,7 +110,7 @@ namespace UnityEngine
                         field.SetValue(copy, Remap(field.GetValue(copy), copies));
                 }
             }
-            Notify(copies.Values.OfType<MonoBehaviour>().Select(b => new KeyValuePair<MonoBehaviour, bool>(b, false)).ToList());
+            Added(copies.Values.OfType<MonoBehaviour>());
             return root;
         }
 
@@ -172,6 +172,12 @@ namespace UnityEngine
             for (int i = 0; i < gameObject.transform.childCount; i++)
                 result.AddRange(Snapshot(gameObject.transform.GetChild(i).gameObject));
             return result;
+        }
+
+        /// <summary>Sends new behaviours their Awake and OnEnable where their object is active.</summary>
+        internal static void Added(IEnumerable<MonoBehaviour> behaviours)
+        {
+            Notify(behaviours.Select(b => new KeyValuePair<MonoBehaviour, bool>(b, false)).ToList());
         }
 
         /// <summary>Sends Awake, OnEnable or OnDisable where a change made them due.</summary>

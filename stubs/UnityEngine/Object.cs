@@ -166,7 +166,7 @@ namespace UnityEngine
             components.Add(component);
             var behaviour = component as MonoBehaviour;
             if ((object)behaviour != null)
-                Engine.Notify(new List<KeyValuePair<MonoBehaviour, bool>> { new KeyValuePair<MonoBehaviour, bool>(behaviour, false) });
+                Engine.Added(new[] { behaviour });
             return component;
         }
 
