@@ -22,4 +22,18 @@ public class LevelLockedUITests : SceneTests
         Assert.False(levelFive.LockObject.activeSelf);
         Assert.True(destroyed.LockObject.activeSelf);
     }
+
+    [Fact]
+    public void AnElementRegisteredBeforeTheManagersAwakeIsKept()
+    {
+        var manager = Scenes.Make("Level Locked UI", null, false).AddComponent<LevelLockedUIManager>();
+        LevelLockedUIElement element = Scenes.LevelLockedElement(4);
+        element.gameObject.SetActive(false);
+
+        manager.AddLevelLockedUIElement(element);
+        manager.gameObject.SetActive(true);
+        PlayerProfile.CurrentPlayer.Level = 4;
+        Engine.RunFrame();
+        Assert.False(element.LockObject.activeSelf);
+    }
 }

@@ -72,6 +72,8 @@ public class LevelLockedUIManager : MonoBehaviour
         if (element == null)
             return;
 
+        // The element may register before this manager's Awake has run.
+        Init();
         // Registering the same element twice makes it step twice per tick.
         levelLockedElements.Add(element);
     }
