@@ -68,9 +68,7 @@ public class AmbulanceAnimation : VehicleAnimation
         float value = ambulanceRotation.transform.rotation.eulerAngles.z;
         // Euler z is in [0, 360). With 45-degree slices, 100 degrees gives 100 / 45 = 2.2, floored
         // to index 2. The clamp keeps the top edge and uneven slice sizes inside the array.
-        int index = Mathf.Clamp(Mathf.FloorToInt(value / rotationSectionDegrees), 0, spriteCount - 1);
-
-        return index;
+        return Mathf.Clamp(Mathf.FloorToInt(value / rotationSectionDegrees), 0, spriteCount - 1);
     }
 
     private void SetSprites(int index)
