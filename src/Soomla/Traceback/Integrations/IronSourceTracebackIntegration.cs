@@ -56,7 +56,7 @@ namespace Soomla.Traceback.Integrations
 		
 		/// <summary>
 		/// The dependencies of this integration.
-		/// Provide filenames from either the Plugins/<platform_name>/SoomlaTtaceback folder or
+		/// Provide filenames from either the Plugins/<platform_name>/SoomlaTraceback folder or
 		/// your SoomlaTraceback/Integrations/<integration_name> folder.
 		/// It's assumed that these files are the full list of native code files needed by your
 		/// native code to compile and run.
